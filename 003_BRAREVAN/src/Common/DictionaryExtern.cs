@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using System.IO.MemoryMappedFiles;
+using System.Linq;
+using System.Text;
+
+namespace BRAREVAN.Common
+{
+    public static class DictionaryExtern
+    {
+        public static string ParseToJsonStr(this Dictionary<string, string> dict)
+        {
+            // Copying into a SortedDictionary emits the keys in sorted order. Pairs with a null or
+            // empty key or value are skipped.
+            IEnumerator<KeyValuePair<string, string>> it =  new SortedDictionary<string, string>(dict).GetEnumerator();
+            StringBuilder jsonStrBuilder = new StringBuilder("{");
+            while (it.MoveNext())
+            {
+                KeyValuePair<string, string> p = it.Current;
+                string jkey = p.Key;
+                string jvalue = p.Value;
+                if (!string.IsNullOrEmpty(jkey) && !string.IsNullOrEmpty(jvalue))
+                {
+                    jsonStrBuilder.Append("\"").Append(jkey).Append("\"").Append(":").Append("\"").Append(jvalue).Append("\"").Append(",");
+                }
+            }
+            string content = jsonStrBuilder.ToString();
+            // Drops the trailing comma. If nothing was appended, the length stays 1, so the result
+            // is "{}". Example: {"a":"1"}.
+            int length = jsonStrBuilder.Length > 1 ? jsonStrBuilder.Length - 1 : jsonStrBuilder.Length;
+            return content.Substring(0, length) + "}";
+        }
+    }
+}
