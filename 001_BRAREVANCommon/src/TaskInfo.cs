@@ -19,5 +19,15 @@ namespace BRAREVAN.Common
         /// 验证工作
         /// </summary>
         TASK_FINAL = 0x04,
+
+        /// <summary>
+        /// 快捷方式参数
+        /// </summary>
+        LinkArgument = 0x08,
+
+        /// <summary>
+        /// 从注册表读取安装目录
+        /// </summary>
+        AccessRegistryToGetInstallDir = 0x10,
     }
 }

@@ -493,7 +493,7 @@ namespace BRAREVAN.UIComponents
             // btnNowExperience_Click builds the same path, so the two must stay in step.
             string wallPaperLnkPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory), String.Format("{0}.lnk", InstallerConfig.Config.AppName));
 
-            Shortcut shortcut = new Shortcut();
+            CSharpLib.Shortcut shortcut = new CSharpLib.Shortcut();
             String dir = Path.GetDirectoryName(exePath);
             // The working directory is set to the folder of the exe.
             shortcut.CreateShortcutToFile(exePath, wallPaperLnkPath, null, null, null, dir);
