@@ -277,6 +277,7 @@ namespace BRAREVAN.UIComponents
 
         private void openProtocolPanel_Click(object sender, EventArgs e)
         {
+            this.protocolContent.Rtf = Properties.Resources.zenvalor_game_agreement;
             ChangeShowType(ShowType.PROTOCOL);
         }
 
@@ -337,12 +338,28 @@ namespace BRAREVAN.UIComponents
             foreach (WaitInstallingFileInfo info in InstallerConfig.Config.WaitInstallingFileInfos)
             {
                 String filePath = Path.Combine(System.Environment.CurrentDirectory, info.Name);
+                if (!File.Exists(filePath))
+                {
+                    BRAREVAN.Common.EventManager.Register(EventDef.MSG_GOTO_WEB_DOWNLOAD, GoToWebDownloadWebEventHandler);
+                    BRAREVAN.Common.EventManager.Register(EventDef.MSG_CHECK_INSTALL_FILE_EXIST, CheckInstallFileExistsMessageBox);
+                    PresenterStub.MessageViewPresenter.ShowMessageBox(this, "安装文件不存在，请到官网下载!", "去官网下载", "确定", EventDef.MSG_GOTO_WEB_DOWNLOAD, null,
+                        EventDef.MSG_CHECK_INSTALL_FILE_EXIST, null, MessageBoxButtonType.OKCancel);
+                    return;
+                }
             }
 
             // Repeat clicks are ignored while progress is between 1 and 99. At 0 or 100 a new run
             // can be queued.
             if (extractProgress.Value > 0 && extractProgress.Value < 100)
                 return;
+
+            if (!checkIfDoNet4HasInstall())
+            {
+                BRAREVAN.Common.EventManager.Register(EventDef.MSG_INSTALL_DONET, UserDoNetInstallCallBack);
+                PresenterStub.MessageViewPresenter.ShowMessageBox(this, "需要先安装.NET Framework，是否安装?", "安装", "取消", EventDef.MSG_INSTALL_DONET, null,
+                    string.Empty, null, MessageBoxButtonType.OKCancel);
+                return;
+            }
 
             // The work is queued before the view switch. The switch then resets the progress bar
             // to 0.

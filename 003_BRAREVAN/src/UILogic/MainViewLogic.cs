@@ -47,6 +47,12 @@ namespace BRAREVAN.UILogic
 
         private void OnDecompressFinish()
         {
+            // 渠道安装时写入该渠道的试用Key
+            string schoolKey;
+            if (InstallerConfig.Config.SpecialSchoolKeyDict.TryGetValue(CmdLine.GetCmdOption(CmdLine.CMD_OPTION_SP), out schoolKey))
+            {
+                CreateSchoolKeyDataFile(schoolKey);
+            }
         }
 
         private void CreateSchoolKeyDataFile(string schoolKey)
