@@ -187,8 +187,6 @@ namespace BRAREVAN.Tests
         {
             if (m_uiThread.IsAlive)
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                    form.BeginInvoke(new MethodInvoker(form.Close));
                 View.BeginInvoke(new MethodInvoker(Application.Exit));
                 m_uiThread.Join(30000);
             }

@@ -118,11 +118,14 @@ namespace BRAREVAN.Tests
         {
             using (var installer = new Installer())
             {
-                installer.Click("btnMin");
                 // Xvfb has no window manager to iconify the window, so the state that the form
-                // asked for is read where Mono's Form keeps it.
+                // asked for is read where Mono's Form keeps it, before X answers.
                 FieldInfo requested = typeof(Form).GetField("window_state", BindingFlags.NonPublic | BindingFlags.Instance);
-                Assert.Equal(FormWindowState.Minimized, installer.UI(() => requested.GetValue(installer.View)));
+                Assert.Equal(FormWindowState.Minimized, installer.UI(() =>
+                {
+                    installer.Get<Button>("btnMin").PerformClick();
+                    return requested.GetValue(installer.View);
+                }));
                 installer.Click("btnClose");
                 installer.WaitForExit();
             }

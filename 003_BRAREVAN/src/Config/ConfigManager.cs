@@ -32,7 +32,7 @@ namespace BRAREVAN.Config
                     new WaitInstallingFileInfo()
                     {
                         Name = PACKAGE_FILE,
-                        MD5 = "09c8e528e5bc984443d348e19d0f843d",
+                        MD5 = "267c0ee57a0d413b6cb40e552ccf8074",
                     }
                 };
             }
@@ -43,7 +43,7 @@ namespace BRAREVAN.Config
         /// </summary>
         public static ulong DataBytesSize
         {
-            get { return 5120UL; }
+            get { return 5632UL; }
         }
     }
 }
