@@ -36,6 +36,7 @@ namespace tx3WallPaper.Dialogs
         private SettingDialog()
         {
             InitializeComponent();
+            AutoUpdater.CheckForUpdateEvent += AutoUpdaterOnCheckForUpdateEvent;
         }
 
         public static SettingDialog Instance()
