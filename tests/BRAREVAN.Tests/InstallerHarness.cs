@@ -8,7 +8,6 @@ using System.Threading;
 using System.Windows.Forms;
 using BRAREVAN.Common;
 using BRAREVAN.UIComponents;
-using BRAREVAN.UILogic;
 using Microsoft.Win32;
 using Xunit;
 
@@ -159,7 +158,7 @@ namespace BRAREVAN.Tests
 
         public bool InstallDone()
         {
-            return UI(() => Get<Control>("btnNowExperience").Visible);
+            return Shown("btnNowExperience");
         }
 
         public bool IsStart()
