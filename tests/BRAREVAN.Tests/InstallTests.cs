@@ -3,6 +3,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using BRAREVAN.Common;
 using BRAREVAN.UIComponents;
@@ -21,13 +22,20 @@ namespace BRAREVAN.Tests
         }
 
         /// <summary>
+        /// The message box that the install shows from its worker thread, if one is open.
+        /// </summary>
+        private static Form WorkerMessageBox()
+        {
+            return Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is MainView) && !(f is MessageView) && f.Visible);
+        }
+
+        /// <summary>
         /// The message box that the install shows from its worker thread, closed once seen.
         /// </summary>
         private static void CloseWorkerMessageBox(Installer installer)
         {
-            Func<Form> box = () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is MainView) && !(f is MessageView) && f.Visible);
-            Installer.WaitFor(() => box() != null);
-            Form form = box();
+            Installer.WaitFor(() => WorkerMessageBox() != null);
+            Form form = WorkerMessageBox();
             form.Invoke(new MethodInvoker(form.Close));
         }
 
@@ -111,7 +119,9 @@ namespace BRAREVAN.Tests
                 installer.WaitForExit();
                 Assert.True(sevenZip.WaitForExit(10000));
                 Assert.NotEqual(0, sevenZip.ExitCode);
-                CloseWorkerMessageBox(installer);
+                // The killed 7z fails the unpack, which the interrupted chain does not report.
+                Thread.Sleep(2000);
+                Assert.Null(WorkerMessageBox());
                 Assert.False(File.Exists(Installer.DesktopLink));
             }
         }

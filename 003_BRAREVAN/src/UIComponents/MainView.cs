@@ -241,6 +241,7 @@ namespace BRAREVAN.UIComponents
 
         private void EnsureInterruptDownloadMessageBox(object sender, EventArgs e)
         {
+            installFsm.IsStart = false;
             //中断7zip
             try
             {

@@ -24,7 +24,8 @@ namespace BRAREVAN.Common.InstallTask
         private readonly List<InstallTaskBase> m_tasks = new List<InstallTaskBase>();
 
         /// <summary>
-        /// True from the start of the chain until the install completes or a task fails.
+        /// True from the start of the chain until the install completes, a task fails or the user
+        /// interrupts the install.
         /// </summary>
         public bool IsStart { get; set; }
 
@@ -49,8 +50,12 @@ namespace BRAREVAN.Common.InstallTask
                 }
                 catch (Exception ex)
                 {
-                    IsStart = false;
-                    MessageBox.Show(ex.Message);
+                    // 用户中断安装后（IsStart已为false），被终止的任务不再提示
+                    if (IsStart)
+                    {
+                        IsStart = false;
+                        MessageBox.Show(ex.Message);
+                    }
                     return;
                 }
             }
