@@ -107,7 +107,10 @@ namespace BRAREVAN
             {
                 // Passing -1 for both sizes asks Windows to remove as many pages as possible from
                 // the working set.
-                SetProcessWorkingSetSize(Process.GetCurrentProcess().Handle, -1, -1);
+                using (Process process = Process.GetCurrentProcess())
+                {
+                    SetProcessWorkingSetSize(process.Handle, -1, -1);
+                }
             }
         }
     }

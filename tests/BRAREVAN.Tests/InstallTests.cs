@@ -39,13 +39,17 @@ namespace BRAREVAN.Tests
             form.Invoke(new MethodInvoker(form.Close));
         }
 
-        [Fact]
-        public void InstallUnpacksThePackageLinksItAndCleansUp()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void InstallUnpacksThePackageLinksItAndCleansUp(bool earlierInstall)
         {
             using (var installer = new Installer())
             {
                 Directory.CreateDirectory(installer.InstallPath);
                 File.WriteAllText(Path.Combine(installer.InstallPath, "old.txt"), "old");
+                if (earlierInstall)
+                    File.WriteAllText(Path.Combine(installer.InstallPath, "tx3WallPaper.exe"), "old");
 
                 installer.Install();
                 Assert.Null(installer.Message());
@@ -53,7 +57,8 @@ namespace BRAREVAN.Tests
                 WaitForInstallEnd(installer);
 
                 string exe = Path.Combine(installer.InstallPath, "tx3WallPaper.exe");
-                Assert.False(File.Exists(Path.Combine(installer.InstallPath, "old.txt")));
+                // An earlier install is cleared first; without one, the folder's files are the user's and stay.
+                Assert.Equal(!earlierInstall, File.Exists(Path.Combine(installer.InstallPath, "old.txt")));
                 Assert.True(File.Exists(exe));
                 Assert.Equal(100, installer.UI(() => installer.View.extractProgress.Value));
                 Assert.Equal("100.00%", installer.Text("lbInstallProgressDetail"));

@@ -64,11 +64,13 @@ namespace BRAREVAN.Tests
         }
 
         [Fact]
-        public void DictionaryExternWritesSortedPairsAndSkipsEmptyOnes()
+        public void DictionaryExternWritesSortedEscapedPairsAndSkipsEmptyOnes()
         {
             var dict = new Dictionary<string, string> { { "b", "2" }, { "a", "1" }, { "c", "" } };
             Assert.Equal("{\"a\":\"1\",\"b\":\"2\"}", dict.ParseToJsonStr());
             Assert.Equal("{}", new Dictionary<string, string>().ParseToJsonStr());
+            var path = new Dictionary<string, string> { { "path", "C:\\a \"b\"\n" } };
+            Assert.Equal("{\"path\":\"C:\\\\a \\\"b\\\"\\n\"}", path.ParseToJsonStr());
         }
 
         [Fact]

@@ -26,7 +26,7 @@ namespace BRAREVAN.Common
                     // repeated option makes Add throw ArgumentException.
                     if (args[i].StartsWith(CMD_OPTIONS[j]))
                     {
-                        string op = args[i].Replace("-sp", "");
+                        string op = args[i].Substring(CMD_OPTIONS[j].Length);
 
                         _cmdOptionsDict.Add(j, op);
                     }

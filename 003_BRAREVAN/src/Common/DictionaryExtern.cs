@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.IO.MemoryMappedFiles;
 using System.Linq;
 using System.Text;
+using System.Web;
 
 namespace BRAREVAN.Common
 {
@@ -10,7 +11,8 @@ namespace BRAREVAN.Common
         public static string ParseToJsonStr(this Dictionary<string, string> dict)
         {
             // Copying into a SortedDictionary emits the keys in sorted order. Pairs with a null or
-            // empty key or value are skipped.
+            // empty key or value are skipped. Keys and values are escaped as JSON strings, so a
+            // path such as C:\a is written as "C:\\a".
             IEnumerator<KeyValuePair<string, string>> it =  new SortedDictionary<string, string>(dict).GetEnumerator();
             StringBuilder jsonStrBuilder = new StringBuilder("{");
             while (it.MoveNext())
@@ -20,7 +22,7 @@ namespace BRAREVAN.Common
                 string jvalue = p.Value;
                 if (!string.IsNullOrEmpty(jkey) && !string.IsNullOrEmpty(jvalue))
                 {
-                    jsonStrBuilder.Append("\"").Append(jkey).Append("\"").Append(":").Append("\"").Append(jvalue).Append("\"").Append(",");
+                    jsonStrBuilder.Append("\"").Append(HttpUtility.JavaScriptStringEncode(jkey)).Append("\"").Append(":").Append("\"").Append(HttpUtility.JavaScriptStringEncode(jvalue)).Append("\"").Append(",");
                 }
             }
             string content = jsonStrBuilder.ToString();

@@ -10,8 +10,10 @@ namespace BRAREVAN.Common
         public static void Register(string eventName, EventHandler<EventArgs> eventHandler)
         {
             // Removes this target's earlier handler first, so each listener object keeps at most
-            // one handler per event.
-            UnRegister(eventName, eventHandler.Target);
+            // one handler per event. A static handler has no target: only the same handler is
+            // replaced.
+            if (eventHandler.Target != null)
+                UnRegister(eventName, eventHandler.Target);
 
             List<EventHandler<EventArgs>> invokeList;
             if (!eventDict.TryGetValue(eventName, out invokeList))
@@ -23,6 +25,7 @@ namespace BRAREVAN.Common
             }
             else
             {
+                invokeList.Remove(eventHandler);
                 invokeList.Add(eventHandler);
             }
         }

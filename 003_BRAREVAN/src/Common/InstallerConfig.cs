@@ -137,7 +137,7 @@ namespace BRAREVAN.Common
                         return (string)obj;
                     }
                 }
-                return waitInstallingFileInfos[0].Name;
+                return WaitInstallingFileInfos[0].Name;
             }
         }
         private static string m_exeFile = "tx3WallPaper.exe";

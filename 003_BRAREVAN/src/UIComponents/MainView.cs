@@ -377,8 +377,8 @@ namespace BRAREVAN.UIComponents
             if (!Directory.Exists(fullDestPath))
                 Directory.CreateDirectory(fullDestPath);
 
-            //判断路径下是否有文件存在:
-            if (Directory.GetFiles(Path.Combine(m_curInstallExePath, "")).Length != 0)
+            //判断路径下是否有旧的安装（只清理旧的安装，不删除用户自己的文件）:
+            if (File.Exists(Path.Combine(m_curInstallExePath, InstallerConfig.Config.ExeFile)))
             {
                 try
                 {
@@ -485,9 +485,9 @@ namespace BRAREVAN.UIComponents
                 File.Delete(path7Zfilepath);
             }
             // Derives the 7z.dll path from the 7z.exe path.
-            if (File.Exists(path7Zfilepath.Replace("exe", "dll")))
+            if (File.Exists(Path.ChangeExtension(path7Zfilepath, "dll")))
             {
-                File.Delete(path7Zfilepath.Replace("exe", "dll"));
+                File.Delete(Path.ChangeExtension(path7Zfilepath, "dll"));
             }
 
             //删除安装包文件
@@ -552,10 +552,7 @@ namespace BRAREVAN.UIComponents
             try
             {
                 //退出安装进程，开启桌面游戏启动进程
-                ThreadPool.QueueUserWorkItem((val) =>
-                {
-                    myProcess.Start();
-                });
+                myProcess.Start();
             }
             catch (Exception ex)
             {
@@ -563,7 +560,7 @@ namespace BRAREVAN.UIComponents
             }
             finally
             {
-                // Runs whether or not queueing succeeded, so the installer always closes after
+                // Runs whether or not the start succeeded, so the installer always closes after
                 // this click.
                 Application.Exit();
             }
