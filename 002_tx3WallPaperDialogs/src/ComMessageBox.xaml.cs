@@ -72,10 +72,13 @@ namespace tx3WallPaper.Dialogs
         {
             _messageBox = new ComMessageBox()
             {
+                txtCaption = { Text = caption },
                 txtMsg = { Text = text }
             };
             SetVisibilityOfButtons(button);
             SetImageOfMessageBox(image);
+            // A box closed without a button, e.g. by Alt+F4, returns None, not an earlier box's result.
+            _result = MessageBoxResult.None;
             _messageBox.ShowDialog();
             return _result;
         }

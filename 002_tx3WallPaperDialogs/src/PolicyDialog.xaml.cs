@@ -57,13 +57,12 @@ namespace tx3WallPaper.Dialogs
         //Esc隐藏窗口
         private void Window_KeyUp( object sender, KeyEventArgs e )
         {
-            // Returns early when the key reports no state, and hides only when its state matches
-            // Escape's.
-            if( e.KeyStates == KeyStates.None )
+            // Returns early for any key other than Escape, and hides on the release of Escape.
+            if( e.Key != Key.Escape )
             {
                 return;
             }
-            if( e.KeyStates == Keyboard.GetKeyStates( Key.Escape ) )
+            if( e.Key == Key.Escape )
             {
                 this.Hide();
             }

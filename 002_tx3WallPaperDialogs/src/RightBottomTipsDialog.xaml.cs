@@ -96,11 +96,6 @@ namespace tx3WallPaper.Dialogs
 
         public void hideAnimation()
         {
-            // The window is hidden only after the fade-out finishes.
-            sb_close.Completed += ( c, d ) =>
-            {
-                this.Hide();
-            };
             // Stops the countdown and resets it to 20, so the next showAnimation counts from 20
             // again.
             m_timer.IsEnabled = false;
@@ -120,6 +115,12 @@ namespace tx3WallPaper.Dialogs
             sb_close.Children.Add( close );
             Storyboard.SetTarget( close, this );
             Storyboard.SetTargetProperty( close, new PropertyPath( Window.OpacityProperty ) );
+
+            // The window is hidden only after the fade-out finishes.
+            sb_close.Completed += ( c, d ) =>
+            {
+                this.Hide();
+            };
         }
 
         void initTimeTick()

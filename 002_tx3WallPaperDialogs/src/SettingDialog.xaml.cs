@@ -74,9 +74,9 @@ namespace tx3WallPaper.Dialogs
 
         private void Window_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyStates == 0)
+            if (e.Key != Key.Escape)
                 return;
-            if (e.KeyStates == Keyboard.GetKeyStates(Key.Escape))
+            if (e.Key == Key.Escape)
             {
                 this.Hide();
             }
@@ -86,6 +86,8 @@ namespace tx3WallPaper.Dialogs
         /// </summary>
         private void Start_Up_State_check()
         {
+            // The optimize checkbox shows the saved setting whether or not there is a Run entry.
+            optimize_check.IsChecked = Config.Instance().GetOptimize();
             // The checkbox is ticked only if the Run value equals this exact executable path.
             string MyPath = Process.GetCurrentProcess().MainModule.FileName;//获取当前运行文件路径
             if (!File.Exists(MyPath))
@@ -101,6 +103,7 @@ namespace tx3WallPaper.Dialogs
             }
 
             var value = registryKey.GetValue(REGISTER_KEY);
+            registryKey.Close();
             if (value == null)
             {
                 return;
@@ -111,8 +114,6 @@ namespace tx3WallPaper.Dialogs
             {
                 start_up.IsChecked = true;
             }
-
-            optimize_check.IsChecked = Config.Instance().GetOptimize();
         }
 
         /// <summary>
@@ -304,7 +305,7 @@ namespace tx3WallPaper.Dialogs
                         {
                             Directory.CreateDirectory(selectpath);
                         }
-                        ProcessStartInfo startInfo = new ProcessStartInfo("tx3FileMove.exe");
+                        ProcessStartInfo startInfo = new ProcessStartInfo(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\tx3FileMove.exe");
                         startInfo.WindowStyle = ProcessWindowStyle.Normal;
 
                         // Drops one trailing character, taken to be the separator. For example,
