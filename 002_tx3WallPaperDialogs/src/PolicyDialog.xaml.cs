@@ -57,11 +57,7 @@ namespace tx3WallPaper.Dialogs
         //Esc隐藏窗口
         private void Window_KeyUp( object sender, KeyEventArgs e )
         {
-            // Returns early for any key other than Escape, and hides on the release of Escape.
-            if( e.Key != Key.Escape )
-            {
-                return;
-            }
+            // Hides on the release of Escape; other keys are ignored.
             if( e.Key == Key.Escape )
             {
                 this.Hide();

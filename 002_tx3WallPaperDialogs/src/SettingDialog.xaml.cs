@@ -74,8 +74,6 @@ namespace tx3WallPaper.Dialogs
 
         private void Window_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.Key != Key.Escape)
-                return;
             if (e.Key == Key.Escape)
             {
                 this.Hide();
@@ -293,7 +291,8 @@ namespace tx3WallPaper.Dialogs
                     if (ComMessageBox.Show("修改缓存路径需要先关闭天下桌面！您确定要把缓存路径修改到" + dialog.SelectedPath.ToString() + "?", System.Windows.MessageBoxButton.YesNo) == System.Windows.MessageBoxResult.Yes)
                     {
                         // The move helper must sit in the same folder as this assembly.
-                        if (!File.Exists(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\tx3FileMove.exe"))
+                        string fileMovePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\tx3FileMove.exe";
+                        if (!File.Exists(fileMovePath))
                         {
                             ComMessageBox.Show("缺少相应组件，无法执行该操作！");
                             return;
@@ -305,7 +304,7 @@ namespace tx3WallPaper.Dialogs
                         {
                             Directory.CreateDirectory(selectpath);
                         }
-                        ProcessStartInfo startInfo = new ProcessStartInfo(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\tx3FileMove.exe");
+                        ProcessStartInfo startInfo = new ProcessStartInfo(fileMovePath);
                         startInfo.WindowStyle = ProcessWindowStyle.Normal;
 
                         // Drops one trailing character, taken to be the separator. For example,
