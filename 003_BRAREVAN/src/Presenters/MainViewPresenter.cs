@@ -12,6 +12,13 @@ namespace BRAREVAN.Presenters
     [ViewLogicBinding(typeof(BRAREVAN.UILogic.MainViewLogic))]
     public class MainViewPresenter : Presenter<IMainView>
     {
+        /// <summary>
+        /// Set by the forced final update. Pool work items may run out of order, so an update
+        /// queued before it but run after it is dropped and cannot take the bar back to 99.
+        /// </summary>
+        private bool m_progressCompleted;
+        private readonly object m_progressLock = new object();
+
         public void Close()
         {
             View.Close();
@@ -65,10 +72,16 @@ namespace BRAREVAN.Presenters
             {
                 ThreadPool.QueueUserWorkItem(c =>
                 {
-                    // Capped at 99 and 0.99, so the bar shows full only when forceComplete is
-                    // passed, even if the folder grows past the expected size.
-                    View.SetExtractProgress(forceComplete ? 100 : Math.Min(99, curProgress1));
-                    View.SetCurTotal(forceComplete ? 1f : Math.Min(0.99f, curProgress2));
+                    lock (m_progressLock)
+                    {
+                        if (m_progressCompleted)
+                            return;
+                        m_progressCompleted = forceComplete;
+                        // Capped at 99 and 0.99, so the bar shows full only when forceComplete is
+                        // passed, even if the folder grows past the expected size.
+                        View.SetExtractProgress(forceComplete ? 100 : Math.Min(99, curProgress1));
+                        View.SetCurTotal(forceComplete ? 1f : Math.Min(0.99f, curProgress2));
+                    }
                 }, null);
             }
             catch (Exception e)
